@@ -1,0 +1,72 @@
+#if UNITY_ANDROID
+using UnityEngine;
+
+namespace Assets.SimpleAndroidNotifications
+{
+    public class NotificationExample : MonoBehaviour
+    {
+      public int reste;
+      public int point;
+
+	private bool isok = false;
+        private string intro = string.Empty;
+        private string outro = string.Empty;
+
+        // Use this for initialization
+        private void Start()
+        {
+          	intro = "Il ne vous reste plus que ";
+       		outro  = " points avant d'aller plus loin";
+          	reste = -(int.Parse(System.DateTime.Now.ToString("hh")) - 12)*3600;
+         
+          	point = PlayerPrefs.GetInt("award");
+          	if(point < 30)
+            	{
+            		isok = true;
+              		point = point - 30;
+              		point = -point;
+              	}
+          	if(!isok)
+              	{  
+            		if(point < 60)
+            		{
+            			isok = true;
+              			point = point - 60;
+              			point = -point;
+              		} 
+             	}
+              if(!isok)
+              	{  
+            		if(point < 90)
+            		{
+            			isok = true;
+              			point = point - 90;
+              			point = -point;
+              		} 
+             	}
+        	NotificationManager.CancelAll();
+
+			if(point < 90)
+			{
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(3600),"TURBO :", string.Empty + intro + string.Empty + point
+                            + string.Empty + outro + " !", new Color(0, 0, 1), NotificationIcon.Clock);				
+        	}
+
+			if( reste -900 > 0)
+			{
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -900),"TURBO :", "Dans 15 minutes c'est fini.", new Color(0, 0, 1), NotificationIcon.Clock);				
+        	}
+      
+        	if( reste -3600 > 0)
+			{
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -3600),"TURBO :", "Dans 1 heure c'est la fin.", new Color(0, 0, 1), NotificationIcon.Clock);				
+        	}
+      
+        	if( reste -7200 > 0)
+			{
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -7200),"TURBO :", "Dans 1 heure c'est le début.", new Color(0, 0, 1), NotificationIcon.Clock);				
+        	}
+        }
+    }
+}
+#endif

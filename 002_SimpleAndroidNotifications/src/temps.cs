@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts whole seconds during the run, then keeps writing the total to "tempdujeudef".
+/// </summary>
+public class temps : MonoBehaviour {
+	public float temp;
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (PlayerPrefs.GetInt("audiodujeu")==1) {
+			temp=temp+Time.deltaTime;
+			GetComponent<TextMesh>().text = Mathf.RoundToInt(temp).ToString();
+		}
+		else {
+			PlayerPrefs.SetInt("tempdujeudef", Mathf.RoundToInt(temp));
+		}
+	}
+}

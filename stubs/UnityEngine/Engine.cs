@@ -87,9 +87,9 @@ namespace UnityEngine
 			List<Routine> waiting = routines;
 			routines = new List<Routine>();
 			foreach (Routine r in waiting)
-				if (r.frame < frames && now >= r.until) Resume(r);
+				if (!Alive(r.owner)) continue;
+				else if (r.frame < frames && now >= r.until) Resume(r);
 				else routines.Add(r);
-			routines.RemoveAll(r => !Alive(r.owner));
 			keys.Clear();
 			foreach (GameObject go in destroying) End(go);
 			destroying.Clear();

@@ -15,7 +15,7 @@ namespace Assets.SimpleAndroidNotifications
         /// <summary>
         /// Shows message under title after delay, with the app's own icon as the large icon.
         /// </summary>
-        public static int SendWithAppIcon(TimeSpan delay, string title, string message, Color smallIconColor, NotificationIcon smallIcon = NotificationIcon.Bell)
+        public static void SendWithAppIcon(TimeSpan delay, string title, string message, Color smallIconColor, NotificationIcon smallIcon = NotificationIcon.Bell)
         {
             var notification = new NotificationParams
             {
@@ -33,7 +33,6 @@ namespace Assets.SimpleAndroidNotifications
                 notification.Title, notification.Message, notification.Ticker, notification.Sound ? 1 : 0, notification.Vibrate ? 1 : 0,
                 notification.Light ? 1 : 0, notification.LargeIcon, notification.SmallIcon.ToString().ToLowerInvariant(),
                 (int)(color.r * 255) * 65536 + (int)(color.g * 255) * 256 + (int)(color.b * 255));
-            return notification.Id;
         }
 
         public static void CancelAll()

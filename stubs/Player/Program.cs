@@ -110,17 +110,11 @@ static class Program
 		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
 			if (f.GetValue(script) != null) continue;
-			if (f.FieldType == typeof(GameObject))
+			if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(InputField))
 			{
 				var go = new GameObject(f.Name);
 				Objects.Add(go);
-				f.SetValue(script, go);
-			}
-			else if (f.FieldType == typeof(InputField))
-			{
-				var go = new GameObject(f.Name);
-				Objects.Add(go);
-				f.SetValue(script, go.AddComponent<InputField>());
+				f.SetValue(script, f.FieldType == typeof(GameObject) ? go : go.AddComponent<InputField>());
 			}
 			else if (f.FieldType.Assembly == Game && typeof(MonoBehaviour).IsAssignableFrom(f.FieldType))
 				f.SetValue(script, Make(f.Name, f.FieldType));

@@ -84,19 +84,21 @@ public class ScoreServer
 		if (path.Length != 4 || path[0] != "egame" || path[1] != "turbo" || !boards.TryGetValue(path[2], out var board)) return null;
 		lock (board)
 		{
+			if (path[3] == "index.php")
+			{
+				var query = HttpUtility.ParseQueryString(url.Query);
+				string name = query["nomdujoueur"];
+				if (name != null && long.TryParse(query["compte"], out long score))
+				{
+					int at = board.FindIndex(row => row.Key == name);
+					if (at < 0) board.Add(new KeyValuePair<string, long>(name, score));
+					else if (board[at].Value < score) board[at] = new KeyValuePair<string, long>(name, score);
+				}
+				return "ok";
+			}
 			var places = board.OrderByDescending(row => row.Value).ToList();
 			switch (path[3])
 			{
-				case "index.php":
-					var query = HttpUtility.ParseQueryString(url.Query);
-					string name = query["nomdujoueur"];
-					if (name != null && long.TryParse(query["compte"], out long score))
-					{
-						int at = board.FindIndex(row => row.Key == name);
-						if (at < 0) board.Add(new KeyValuePair<string, long>(name, score));
-						else if (board[at].Value < score) board[at] = new KeyValuePair<string, long>(name, score);
-					}
-					return "ok";
 				case "resultat.php": return string.Concat(Enumerable.Range(0, 10).Select(i => Place(places, i)));
 				case "resultat1.php": return Place(places, 0);
 				case "resultat2.php": return Place(places, 1);

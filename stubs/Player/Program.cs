@@ -1,6 +1,7 @@
 // Stand-in for the engine's player: it does the engine's part and nothing more. It puts each script
 // named on the command line on an object of its own (with a TextMesh and a Rigidbody2D, as the scene
-// objects have), sets the fields given, fills the object and script fields left unset, sets the
+// objects have), sets the fields given (an object or script field to the object named on the command
+// line, as a scene joins them), fills the object and script fields left unset, sets the
 // PlayerPrefs given, runs the frames, passes on a click or Escape, and prints what the engine shows.
 //   Player SCRIPT [field=value ...] [NAME:SCRIPT [field=value ...]] ... [--pref key=value ...]
 //          [--seconds S] [--click] [--escape]
@@ -25,6 +26,7 @@ static class Program
 		float seconds = 5;
 		bool click = false, escape = false;
 		var named = new List<MonoBehaviour>();
+		var joins = new List<(MonoBehaviour script, FieldInfo field, string name)>();
 		try
 		{
 			for (int i = 0; i < args.Length; i++)
@@ -34,7 +36,7 @@ static class Program
 				else if (a == "--escape") escape = true;
 				else if (a == "--seconds") seconds = float.Parse(args[++i], CultureInfo.InvariantCulture);
 				else if (a == "--pref") SetPref(args[++i]);
-				else if (a.Contains('=')) SetField(named.Last(), a.Substring(0, a.IndexOf('=')), a.Substring(a.IndexOf('=') + 1));
+				else if (a.Contains('=')) SetField(named.Last(), a.Substring(0, a.IndexOf('=')), a.Substring(a.IndexOf('=') + 1), joins);
 				else
 				{
 					string[] parts = a.Split(':');
@@ -44,6 +46,7 @@ static class Program
 				}
 			}
 			if (named.Count == 0) throw new ArgumentException("name a script of the game");
+			foreach (var (script, field, name) in joins) field.SetValue(script, Join(named, name, field.FieldType));
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException || e is InvalidOperationException || e is IndexOutOfRangeException)
 		{
@@ -64,6 +67,7 @@ static class Program
 		{
 			TextMesh mesh = go.GetComponent<TextMesh>();
 			Console.WriteLine("  " + go.name + (go.destroyed ? " destroyed" : go.activeSelf ? " active" : " inactive") + " " + go.transform.position
+				+ string.Format(CultureInfo.InvariantCulture, " rotation {0:0.00}", go.transform.eulerAngles.z)
 				+ (mesh != null && mesh.text != null ? " text " + Show(mesh.text) : ""));
 		}
 		Console.WriteLine("Scripts:");
@@ -88,7 +92,7 @@ static class Program
 		return script;
 	}
 
-	static void SetField(MonoBehaviour script, string name, string value)
+	static void SetField(MonoBehaviour script, string name, string value, List<(MonoBehaviour, FieldInfo, string)> joins)
 	{
 		FieldInfo f = script.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance);
 		if (f == null) throw new ArgumentException(script.GetType().Name + " has no public field " + name);
@@ -101,8 +105,19 @@ static class Program
 		else if (f.FieldType == typeof(float)) f.SetValue(script, float.Parse(value, CultureInfo.InvariantCulture));
 		else if (f.FieldType == typeof(bool)) f.SetValue(script, bool.Parse(value));
 		else if (f.FieldType == typeof(string)) f.SetValue(script, value);
-		else throw new ArgumentException(name + " is not an int, float, bool, string or InputField");
+		else if (f.FieldType == typeof(GameObject) || IsScript(f.FieldType)) joins.Add((script, f, value));
+		else throw new ArgumentException(name + " is not an int, float, bool, string, InputField, object or script");
 	}
+
+	/// <summary>The object named on the command line, or for a script type that object's script of that type.</summary>
+	static object Join(List<MonoBehaviour> named, string name, Type type)
+	{
+		MonoBehaviour s = named.FirstOrDefault(n => n.gameObject.name == name && (type == typeof(GameObject) || type.IsInstanceOfType(n)));
+		if (s == null) throw new ArgumentException("no object named " + name + " on the command line holds a " + type.Name);
+		return type == typeof(GameObject) ? s.gameObject : s;
+	}
+
+	static bool IsScript(Type type) => type.Assembly == Game && typeof(MonoBehaviour).IsAssignableFrom(type);
 
 	/// <summary>Gives each public object, input field or script field left unset a new object named after the field.</summary>
 	static void Fill(MonoBehaviour script)
@@ -116,7 +131,7 @@ static class Program
 				Objects.Add(go);
 				f.SetValue(script, f.FieldType == typeof(GameObject) ? go : go.AddComponent<InputField>());
 			}
-			else if (f.FieldType.Assembly == Game && typeof(MonoBehaviour).IsAssignableFrom(f.FieldType))
+			else if (IsScript(f.FieldType))
 				f.SetValue(script, Make(f.Name, f.FieldType));
 		}
 	}

@@ -87,6 +87,9 @@ namespace UnityEngine
 		public Vector3 position;
 		internal float angle;
 
+		/// <summary>The turn in degrees from 0 to 360, as the engine reports it.</summary>
+		public Vector3 eulerAngles => new Vector3(0, 0, (angle + 360) % 360);
+
 		public Vector3 right
 		{
 			get

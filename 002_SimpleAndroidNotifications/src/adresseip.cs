@@ -16,6 +16,7 @@ public class adresseip : MonoBehaviour {
 			yield return www1;
 			// Stored even when the request fails; the text is then whatever WWW returns.
 			PlayerPrefs.SetString("adresseip",www1.text);
+			www1.Dispose();
 			yield return new WaitForSeconds(1);
 			PlayerPrefs.SetInt("compteincrement",PlayerPrefs.GetInt("compteincrement")+1);
 		}

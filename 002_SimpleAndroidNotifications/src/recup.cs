@@ -23,7 +23,7 @@ liste=liste.Replace("\n","");
 liste=liste.Replace("123456789 a fait 000000000","Attente de joueurs");
 liste=liste.Replace("a fait","a");
 liste=liste.Replace("1x2x3x4x5x6x7x8x9x","\n");
-liste=liste.Replace(PlayerPrefs.GetString("pseudodujeu"),"Tu");
+if(PlayerPrefs.GetString("pseudodujeu")!=""){liste=liste.Replace(PlayerPrefs.GetString("pseudodujeu"),"Tu");}
 	
 GetComponent<TextMesh>().text=liste;
 

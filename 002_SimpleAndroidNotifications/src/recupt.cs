@@ -22,7 +22,7 @@ yield return www1;
 liste=www1.text;
 liste=liste.Replace("\n","");
 liste=liste.Replace("123456789 a fait 000000000","Attente de joueurs");
-liste=liste.Replace(PlayerPrefs.GetString("pseudodujeu"),"Tu");
+if(PlayerPrefs.GetString("pseudodujeu")!=""){liste=liste.Replace(PlayerPrefs.GetString("pseudodujeu"),"Tu");}
 liste=liste.Replace("1x2x3x4x5x6x7x8x9x","\n");
 GetComponent<TextMesh>().text=liste;
 

@@ -17,15 +17,15 @@ IEnumerator Start()
 ok=false;
 val=PlayerPrefs.GetInt("compteincrement");
 
-if(PlayerPrefs.GetInt("tempdujeudef")<10){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=00000000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}//score < a 10 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<100){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=0000000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 100 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<1000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=000000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 1000 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<10000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=00000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 10000 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<100000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=0000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 100000 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<1000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 1000000 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<10000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=00"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 10000000 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<100000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=0"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 100000000 chiffre
- if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<1000000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte="+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+PlayerPrefs.GetString("pseudodujeu")+"&mdp="+PlayerPrefs.GetString("mdp")+"&you="+val+"";precausion=1;}}//score < a 1000000000 chiffre
+if(PlayerPrefs.GetInt("tempdujeudef")<10){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=00000000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}//score < a 10 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<100){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=0000000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 100 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<1000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=000000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 1000 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<10000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=00000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 10000 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<100000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=0000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 100000 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<1000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=000"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 1000000 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<10000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=00"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 10000000 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<100000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte=0"+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 100000000 chiffre
+ if(precausion==0){ if(PlayerPrefs.GetInt("tempdujeudef")<1000000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php?compte="+PlayerPrefs.GetInt("tempdujeudef")+"&nomdujoueur="+WWW.EscapeURL(PlayerPrefs.GetString("pseudodujeu"))+"&mdp="+WWW.EscapeURL(PlayerPrefs.GetString("mdp"))+"&you="+val+"";precausion=1;}}//score < a 1000000000 chiffre
 
 
 if(PlayerPrefs.GetInt("tempdujeudef")==1000000000){url1="http://www.ranking-host.example/egame/turbo/temps/index.php";precausion=1;} // score au plafond
@@ -37,7 +37,7 @@ WWW www1 = new WWW(url1);
 yield return www1;
 Debug.Log(url1.Split(new string[]{"&mdp="},System.StringSplitOptions.None)[0]);
 
-ok=true;
+ok=string.IsNullOrEmpty(www1.error);
  PlayerPrefs.SetInt("compteincrement",PlayerPrefs.GetInt("compteincrement")+1);
 }
  

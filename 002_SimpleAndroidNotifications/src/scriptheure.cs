@@ -120,38 +120,38 @@ private bool attendre = true;
         typeyou = true;
         // The order runs from second places to best ones. Each match overwrites causeaward, so the
         // last match in this order is the cause shown.
-        if (recupt2.Contains(PlayerPrefs.GetString("pseudodujeu")))
+        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupt2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "Le 2e temps");
         }
 
-        if (recuph2.Contains(PlayerPrefs.GetString("pseudodujeu")))
+        if (PlayerPrefs.GetString("pseudodujeu") != "" && recuph2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La 2e hauteur");
         }
 
-        if (recupv2.Contains(PlayerPrefs.GetString("pseudodujeu")))
+        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupv2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La 2e vitesse");
         }
 
 
-        if (recupt.Contains(PlayerPrefs.GetString("pseudodujeu")))
+        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupt.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "Le meilleur temps");
         }
 
-        if (recuph.Contains(PlayerPrefs.GetString("pseudodujeu")))
+        if (PlayerPrefs.GetString("pseudodujeu") != "" && recuph.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La meilleure hauteur");
         }
 
-        if (recupv.Contains(PlayerPrefs.GetString("pseudodujeu")))
+        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupv.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La meilleure vitesse");

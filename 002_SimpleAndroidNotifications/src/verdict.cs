@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Copies defiAnalizor's final values into the stored scores every frame.
+/// Keeps the best of defiAnalizor's values in the stored scores, checked every frame.
 /// </summary>
 public class verdict : MonoBehaviour {
     public defiAnalizor DefiAnalizorScriptValue;
@@ -17,9 +17,9 @@ public class verdict : MonoBehaviour {
         vitesse = DefiAnalizorScriptValue.VitesseFinal;
         hauteure = DefiAnalizorScriptValue.HauteureFinale;
 
-        // Overwrites the stored values with the current run's figures every frame, even mid-run.
-        PlayerPrefs.SetInt("tempsScoreMeilleur", temps);
-        PlayerPrefs.SetInt("vitesseScoreMeilleur", vitesse);
-        PlayerPrefs.SetInt("hauteureScoreMeilleur",hauteure);
+        // A stored score is replaced only by a higher one.
+        if (temps > PlayerPrefs.GetInt("tempsScoreMeilleur")) PlayerPrefs.SetInt("tempsScoreMeilleur", temps);
+        if (vitesse > PlayerPrefs.GetInt("vitesseScoreMeilleur")) PlayerPrefs.SetInt("vitesseScoreMeilleur", vitesse);
+        if (hauteure > PlayerPrefs.GetInt("hauteureScoreMeilleur")) PlayerPrefs.SetInt("hauteureScoreMeilleur",hauteure);
     }
 }

@@ -1,13 +1,15 @@
 // Stand-in for the engine's WWW: fetches its URL over HTTP with HttpClient, which honours the
-// http_proxy setting. The fetch is done when the object is made; a failed fetch leaves text empty.
+// http_proxy setting. The fetch is done when the object is made; a failed fetch leaves text empty
+// and says why in error, which is null after a fetch that worked.
 using System;
 using System.Net.Http;
 
 namespace UnityEngine
 {
-	public class WWW
+	public class WWW : IDisposable
 	{
 		public string text { get; }
+		public string error { get; }
 
 		public WWW(string url)
 		{
@@ -15,12 +17,22 @@ namespace UnityEngine
 			{
 				using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
 				using (HttpResponseMessage response = client.GetAsync(url).Result)
+				{
 					text = response.IsSuccessStatusCode ? response.Content.ReadAsStringAsync().Result : "";
+					if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+				}
 			}
-			catch (Exception)
+			catch (Exception e)
 			{
 				text = "";
+				error = e.GetBaseException().Message;
 			}
 		}
+
+		/// <summary>Escapes a value for a URL's query.</summary>
+		public static string EscapeURL(string s) => Uri.EscapeDataString(s);
+
+		/// <summary>The fetch holds nothing once done, so there is nothing to free.</summary>
+		public void Dispose() { }
 	}
 }

@@ -53,6 +53,7 @@ public class JobTests : GameTest
 	public void RemindersReachTheDevice()
 	{
 		SetHour(8);
+		DateTime now = DateTime.Now;
 		PlayerPrefs.SetInt("award", 12);
 		Put<NotificationExample>();
 		Frames(1);
@@ -60,7 +61,10 @@ public class JobTests : GameTest
 		Assert.Equal(new[] { "CancelAll", "SetNotification", "SetNotification", "SetNotification", "SetNotification" }, calls.Select(c => (string)c[1]));
 		Assert.Equal(3600000L, calls[1][3]);
 		Assert.Equal("Il ne vous reste plus que 18 points avant d'aller plus loin !", calls[1][5]);
-		Assert.Equal(new object[] { 13500000L, 10800000L, 7200000L }, calls.Skip(2).Select(c => c[3]));
+		// The window of hour 12 ends at 13:00, five hours less the minutes and seconds gone since 8.
+		long end = 1000L * (5 * 3600 - now.Minute * 60 - now.Second);
+		Assert.InRange((long)calls[2][3] + 900000, end - 1000, end);
+		Assert.Equal(new object[] { (long)calls[2][3] - 2700000, (long)calls[2][3] - 6300000 }, calls.Skip(3).Select(c => c[3]));
 	}
 
 	[Fact]
@@ -71,28 +75,7 @@ public class JobTests : GameTest
 		Put<NotificationExample>();
 		Frames(1);
 		var calls = AndroidJavaClass.Calls;
-		Assert.Equal(2, calls.Count);
-		Assert.Equal(2700000L, calls[1][3]);
-		Assert.Equal("Dans 15 minutes c'est fini.", calls[1][5]);
-	}
-
-	[Fact]
-	public void BannerShowsOnceTheThreeUploadsAreDone()
-	{
-		var b = Put<ActiveBannerFin>();
-		b.haut = Put<scorehaut>();
-		b.temp = Put<scoretemps>();
-		b.vit = Put<scorevitesse>();
-		Fill(b);
-		Frames(1);
-		Assert.True(b.non1.activeSelf);
-		Assert.False(b.ok1.activeSelf);
-		Frames(2);
-		Assert.True(b.ok1.activeSelf);
-		Assert.False(b.non1.activeSelf);
-		b.temp.ok = false;
-		Frames(1);
-		Assert.True(b.non1.activeSelf);
+		Assert.Equal(new[] { "Dans 15 minutes c'est fini.", "Dans 1 heure c'est la fin." }, calls.Skip(1).Select(c => (string)c[5]));
 	}
 
 	[Fact]
@@ -479,6 +462,7 @@ public class JobTests : GameTest
 		defi.voiture = car;
 		defi.UIBoxResultat = Obj("UIBoxResultat");
 		Put<verdict>().DefiAnalizorScriptValue = defi;
+		PlayerPrefs.SetInt("vitesseScoreMeilleur", 9);
 		Engine.Run(3);
 		car.transform.position = new Vector3(0, 3.4f, 0);
 		Assert.Equal(1, PlayerPrefs.GetInt("audiodujeu"));
@@ -490,7 +474,7 @@ public class JobTests : GameTest
 		Assert.Equal(4, PlayerPrefs.GetInt("tempsdujeu"));
 		Assert.Equal(3, PlayerPrefs.GetInt("hauteurdujeudef"));
 		Assert.Equal(5, PlayerPrefs.GetInt("vitessedujeudef"));
-		Assert.Equal(new[] { 4, 5, 3 }, new[] { "tempsScoreMeilleur", "vitesseScoreMeilleur", "hauteureScoreMeilleur" }.Select(PlayerPrefs.GetInt));
+		Assert.Equal(new[] { 4, 9, 3 }, new[] { "tempsScoreMeilleur", "vitesseScoreMeilleur", "hauteureScoreMeilleur" }.Select(PlayerPrefs.GetInt));
 		Engine.Run(1);
 		Assert.True(defi.UIBoxResultat.activeSelf);
 	}

@@ -41,6 +41,26 @@ public class ServerJobTests : GameTest, IDisposable
 	}
 
 	[Fact]
+	public void BannerShowsOnceTheThreeUploadsAreDone()
+	{
+		var b = Put<ActiveBannerFin>();
+		b.haut = Put<scorehaut>();
+		b.temp = Put<scoretemps>();
+		b.vit = Put<scorevitesse>();
+		Fill(b);
+		Frames(1);
+		Assert.True(b.non1.activeSelf);
+		Assert.False(b.ok1.activeSelf);
+		Frames(2);
+		Assert.True(b.ok1.activeSelf);
+		Assert.False(b.non1.activeSelf);
+		Proxy(ClosedPort());
+		b.temp = Put<scoretemps>();
+		Frames(3);
+		Assert.True(b.non1.activeSelf);
+	}
+
+	[Fact]
 	public void ScoreIsSentAndShownAsTheFirstPlace()
 	{
 		Upload<score>("award", 42);
@@ -56,7 +76,7 @@ public class ServerJobTests : GameTest, IDisposable
 			PlayerPrefs.SetInt("award", award);
 			var s = Put<score>();
 			Frames(1);
-			Assert.Contains("compte=" + sent + "&nomdujoueur=Anna     &", s.url1);
+			Assert.Contains("compte=" + sent + "&nomdujoueur=Anna%20%20%20%20%20&", s.url1);
 		}
 	}
 
@@ -78,6 +98,28 @@ public class ServerJobTests : GameTest, IDisposable
 	}
 
 	[Fact]
+	public void ANameWithAnAmpersandIsSentWhole()
+	{
+		PlayerPrefs.SetString("pseudodujeu", "Tom&Jerry");
+		Upload<score>("award", 42);
+		Upload<scoretemps>("tempdujeudef", 12);
+		Upload<scorehaut>("hauteurdujeudef", 3);
+		Upload<scorevitesse>("vitessedujeudef", 8);
+		Assert.Equal("Tu a 000000042\n", Board<recupnun>());
+		Assert.Equal("Tu a fait 000000012\n", Board<recuptnun>());
+		Assert.Equal("Tu a fait 000000003\n", Board<recuphnun>());
+		Assert.Equal("Tu a fait 000000008\n", Board<recupvnun>());
+	}
+
+	[Fact]
+	public void BoardsShowWithNoNameSaved()
+	{
+		PlayerPrefs.SetString("pseudodujeu", "");
+		foreach (string text in new[] { Board<recup>(), Board<recupt>(), Board<recuph>(), Board<recupv>(), Board<recupvnun>() })
+			Assert.StartsWith("Attente de joueurs\n", text);
+	}
+
+	[Fact]
 	public void NoonCheckAwardsTheBestSpeed()
 	{
 		Upload<scorevitesse>("vitessedujeudef", 7);
@@ -96,12 +138,18 @@ public class ServerJobTests : GameTest, IDisposable
 	public void NoonCheckOpensOncePerWindowAndOnlyForRankedNames()
 	{
 		Upload<scorevitesse>("vitessedujeudef", 7);
+		PlayerPrefs.SetString("pseudodujeu", "elise    ");
+		Upload<scorevitesse>("vitessedujeudef", 9);
 		SetHour(0);
-		PlayerPrefs.SetString("pseudodujeu", "Inconnu  ");
-		Put<scriptheure>();
-		Frames(11);
-		Assert.Equal(0, PlayerPrefs.GetInt("rajoutewp"));
-		Assert.Equal("..........", PlayerPrefs.GetString("att"));
+		foreach (string name in new[] { "Inconnu  ", "", "lise     " })
+		{
+			PlayerPrefs.SetString("pseudodujeu", name);
+			Put<tempremetre>();
+			Put<scriptheure>();
+			Frames(11);
+			Assert.Equal(0, PlayerPrefs.GetInt("rajoutewp"));
+			Assert.Equal("..........", PlayerPrefs.GetString("att"));
+		}
 		PlayerPrefs.SetString("pseudodujeu", "Anna     ");
 		Put<scriptheure>();
 		Frames(11);

@@ -17,7 +17,8 @@ namespace Assets.SimpleAndroidNotifications
         {
           	intro = "Il ne vous reste plus que ";
        		outro  = " points avant d'aller plus loin";
-          	reste = -(int.Parse(System.DateTime.Now.ToString("hh")) - 12)*3600;
+          	System.DateTime now = System.DateTime.Now;
+          	reste = -(int.Parse(now.ToString("hh")) - 12)*3600 + 3600 - now.Minute*60 - now.Second;
          
           	point = PlayerPrefs.GetInt("award");
           	if(point < 30)

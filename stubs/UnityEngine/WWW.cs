@@ -17,10 +17,8 @@ namespace UnityEngine
 			{
 				using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
 				using (HttpResponseMessage response = client.GetAsync(url).Result)
-				{
-					text = response.IsSuccessStatusCode ? response.Content.ReadAsStringAsync().Result : "";
-					if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
-				}
+					if (response.IsSuccessStatusCode) text = response.Content.ReadAsStringAsync().Result;
+					else { text = ""; error = (int)response.StatusCode + " " + response.ReasonPhrase; }
 			}
 			catch (Exception e)
 			{

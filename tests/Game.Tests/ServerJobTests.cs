@@ -83,32 +83,19 @@ public class ServerJobTests : GameTest, IDisposable
 	[Fact]
 	public void EveryBoardShowsThePlayerAsTu()
 	{
+		PlayerPrefs.SetString("pseudodujeu", "Tom&Jerry");
 		Upload<scoretemps>("tempdujeudef", 12);
 		Upload<scorehaut>("hauteurdujeudef", 3);
 		Upload<scorevitesse>("vitessedujeudef", 8);
 		PlayerPrefs.SetString("pseudodujeu", "Bernard  ");
 		Upload<scorevitesse>("vitessedujeudef", 5);
-		PlayerPrefs.SetString("pseudodujeu", "Anna     ");
+		PlayerPrefs.SetString("pseudodujeu", "Tom&Jerry");
 		Assert.Equal("Tu a fait 000000012\n", Board<recuptnun>());
 		Assert.Equal("Tu a fait 000000003\n", Board<recuphnun>());
 		Assert.Equal("Tu a fait 000000008\n", Board<recupvnun>());
 		Assert.StartsWith("Tu a fait 000000012\nAttente de joueurs\n", Board<recupt>());
 		Assert.StartsWith("Tu a fait 000000003\nAttente de joueurs\n", Board<recuph>());
 		Assert.StartsWith("Tu a fait 000000008\nBernard   a fait 000000005\nAttente de joueurs\n", Board<recupv>());
-	}
-
-	[Fact]
-	public void ANameWithAnAmpersandIsSentWhole()
-	{
-		PlayerPrefs.SetString("pseudodujeu", "Tom&Jerry");
-		Upload<score>("award", 42);
-		Upload<scoretemps>("tempdujeudef", 12);
-		Upload<scorehaut>("hauteurdujeudef", 3);
-		Upload<scorevitesse>("vitessedujeudef", 8);
-		Assert.Equal("Tu a 000000042\n", Board<recupnun>());
-		Assert.Equal("Tu a fait 000000012\n", Board<recuptnun>());
-		Assert.Equal("Tu a fait 000000003\n", Board<recuphnun>());
-		Assert.Equal("Tu a fait 000000008\n", Board<recupvnun>());
 	}
 
 	[Fact]

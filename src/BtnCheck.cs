@@ -28,7 +28,7 @@ public class BtnCheck : MonoBehaviour {
 	void Start () {
         // A value of 22 under medaille plus ID means the medal is earned. The key depends on ID,
         // so each button needs its own ID.
-        if(PlayerPrefs.GetInt("medaille" + ID + string.Empty) == 22)
+        if(PlayerPrefs.GetInt("medaille" + ID) == 22)
         {
             medaille.SetActive(true);
         }
@@ -83,19 +83,19 @@ public class BtnCheck : MonoBehaviour {
             medaille.SetActive(true);
 
             // The 6 award points are given only on the first grant, guarded by the 22 marker.
-            if(PlayerPrefs.GetInt("medaille" + ID + string.Empty)== 22)
+            if(PlayerPrefs.GetInt("medaille" + ID)== 22)
             {
 
             }
             else
             {
-                PlayerPrefs.SetInt("medaille" + ID + string.Empty, 22);
+                PlayerPrefs.SetInt("medaille" + ID, 22);
                 PlayerPrefs.SetInt("award", PlayerPrefs.GetInt("award") + 6);
             }
         }
         else
         {
-            if (PlayerPrefs.GetInt("medaille" + ID + string.Empty) == 22)
+            if (PlayerPrefs.GetInt("medaille" + ID) == 22)
             {
             medaille.SetActive(true);
             }

@@ -35,9 +35,9 @@ private bool attendre = true;
     // compteincrement goes up every time this scene starts. It is sent as youyou, so each visit
     // requests different URLs.
     PlayerPrefs.SetInt("compteincrement", PlayerPrefs.GetInt("compteincrement") + 1);
-    val = (PlayerPrefs.GetInt("compteincrement"));
+    val = PlayerPrefs.GetInt("compteincrement");
 
-    url = "http://www.scores.example/egame/turbo/temps/resultat1.php?youyou=" + val + string.Empty;
+    url = "http://www.scores.example/egame/turbo/temps/resultat1.php?youyou=" + val;
     // The eight requests run one after another, and each waits for the previous one to finish.
     WWW www = new WWW(url);
     yield return www;
@@ -45,48 +45,48 @@ private bool attendre = true;
 
     PlayerPrefs.SetString("att", ".");
 
-    url1 = "http://www.scores.example/egame/turbo/hauteure/resultat1.php?youyou=" + val + string.Empty;
+    url1 = "http://www.scores.example/egame/turbo/hauteure/resultat1.php?youyou=" + val;
     WWW www1 = new WWW(url1);
     yield return www1;
         recuph = www1.text;
     
     PlayerPrefs.SetString("att", "..");
 
-    url2 = "http://www.scores.example/egame/turbo/award/resultat1.php?youyou=" + val + string.Empty;
+    url2 = "http://www.scores.example/egame/turbo/award/resultat1.php?youyou=" + val;
     WWW www2 = new WWW(url2);
     yield return www2;
         recupa = www2.text;
 
     PlayerPrefs.SetString("att", "...");
 
-    url3 = "http://www.scores.example/egame/turbo/vitesse/resultat1.php?youyou=" + val + string.Empty;
+    url3 = "http://www.scores.example/egame/turbo/vitesse/resultat1.php?youyou=" + val;
     WWW www3 = new WWW(url3);
     yield return www3;
         recupv = www3.text;
 
     PlayerPrefs.SetString("att", "....");
-    urld = "http://www.scores.example/egame/turbo/temps/resultat2.php?youyou=" + val + string.Empty;
+    urld = "http://www.scores.example/egame/turbo/temps/resultat2.php?youyou=" + val;
     WWW wwwd = new WWW(urld);
     yield return wwwd;
         recupt2 = wwwd.text;
 
     PlayerPrefs.SetString("att", ".....");
 
-    url1d = "http://www.scores.example/egame/turbo/hauteure/resultat2.php?youyou=" + val + string.Empty;
+    url1d = "http://www.scores.example/egame/turbo/hauteure/resultat2.php?youyou=" + val;
     WWW www1d = new WWW(url1d);
     yield return www1d;
         recuph2 = www1d.text;
 
     PlayerPrefs.SetString("att", "......");
 
-    url2d = "http://www.scores.example/egame/turbo/award/resultat2.php?youyou=" + val + string.Empty;
+    url2d = "http://www.scores.example/egame/turbo/award/resultat2.php?youyou=" + val;
     WWW www2d = new WWW(url2d);
     yield return www2d;
         recupa2 = www2d.text;
 
     PlayerPrefs.SetString("att", ".......");
 
-    url3d = "http://www.scores.example/egame/turbo/vitesse/resultat2.php?youyou=" + val + string.Empty;
+    url3d = "http://www.scores.example/egame/turbo/vitesse/resultat2.php?youyou=" + val;
     WWW www3d = new WWW(url3d);
     yield return www3d;
         recupv2 = www3d.text;

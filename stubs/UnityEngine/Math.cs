@@ -37,6 +37,7 @@ namespace UnityEngine
 		public float b;
 
 		public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; }
+		public static Color blue { get { return new Color(0, 0, 1); } }
 	}
 
 	public static class Mathf

@@ -49,23 +49,23 @@ namespace Assets.SimpleAndroidNotifications
 
 			if(point < 90)
 			{
-        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(3600),"TURBO :", string.Empty + intro + string.Empty + point
-                            + string.Empty + outro + " !", new Color(0, 0, 1), NotificationIcon.Clock);				
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(3600),"TURBO :", intro + point
+                            + outro + " !", Color.blue, NotificationIcon.Clock);				
         	}
 
 			if( reste -900 > 0)
 			{
-        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -900),"TURBO :", "Dans 15 minutes c'est fini.", new Color(0, 0, 1), NotificationIcon.Clock);				
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -900),"TURBO :", "Dans 15 minutes c'est fini.", Color.blue, NotificationIcon.Clock);				
         	}
       
         	if( reste -3600 > 0)
 			{
-        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -3600),"TURBO :", "Dans 1 heure c'est la fin.", new Color(0, 0, 1), NotificationIcon.Clock);				
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -3600),"TURBO :", "Dans 1 heure c'est la fin.", Color.blue, NotificationIcon.Clock);				
         	}
       
         	if( reste -7200 > 0)
 			{
-        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -7200),"TURBO :", "Dans 1 heure c'est le début.", new Color(0, 0, 1), NotificationIcon.Clock);				
+        		NotificationManager.SendWithAppIcon(System.TimeSpan.FromSeconds(reste -7200),"TURBO :", "Dans 1 heure c'est le début.", Color.blue, NotificationIcon.Clock);				
         	}
         }
     }

@@ -9,10 +9,10 @@ public class activequandjeufini : MonoBehaviour {
 	void Start ()
 	{
         youyou = true;
-        StartCoroutine(Example());
+        StartCoroutine(AttendreUneSeconde());
     }
 
-    IEnumerator Example()
+    IEnumerator AttendreUneSeconde()
     {
         yield return new WaitForSeconds(1);
         youyou = false;

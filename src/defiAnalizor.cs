@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class defiAnalizor : MonoBehaviour {
     private float temp;
-    private int youyou = 0;
-    private float ok;
+    private int hauteurMax = 0;
+    private float apresFin;
     public GameObject voiture;
     public GameObject UIBoxResultat;
 
@@ -20,19 +20,19 @@ public class defiAnalizor : MonoBehaviour {
             temp = temp + Time.deltaTime;
             // Keeps the highest rounded height; it starts at 0, so a run that stays below 0
             // reports 0.
-            if (youyou < Mathf.RoundToInt(voiture.transform.position.y)) {
-                youyou = Mathf.RoundToInt(voiture.transform.position.y);
+            if (hauteurMax < Mathf.RoundToInt(voiture.transform.position.y)) {
+                hauteurMax = Mathf.RoundToInt(voiture.transform.position.y);
             }
             TempsFinal = Mathf.RoundToInt(temp);
             VitesseFinal = PlayerPrefs.GetInt("vitessedujeu");
-            HauteureFinale = youyou;
+            HauteureFinale = hauteurMax;
             // Kept hidden every frame during the run so it cannot show early.
             UIBoxResultat.SetActive(false);
         }
         else {
-            ok = ok + Time.deltaTime;
+            apresFin = apresFin + Time.deltaTime;
             // Waits one second after the run ends before showing the result box.
-            if (ok > 1) {
+            if (apresFin > 1) {
                 UIBoxResultat.SetActive(true);
             }
         }

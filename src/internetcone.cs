@@ -7,12 +7,12 @@ using System.IO;
 /// </summary>
 public class internetcone : MonoBehaviour {
 
-	int you ;
+	int compteur ;
 	void Awake () {
 
-		you = PlayerPrefs.GetInt ("compteincrement");
+		compteur = PlayerPrefs.GetInt ("compteincrement");
 		// The counter in the query string makes each request URL differ.
-		string htmlText = GetHtmlFromUri("http://google.com?sdffdd=" + you + "");
+		string htmlText = GetHtmlFromUri("http://google.com?sdffdd=" + compteur + "");
 		
 		if (htmlText == "") 
 		{

@@ -20,7 +20,7 @@ private string recupt2 = string.Empty;
 private string recuph2 = string.Empty;
 private string recupv2 = string.Empty;
 private bool cestbon;
-private bool typeyou;
+private bool dejaVerifie;
 private bool attendre = true;
 
 // Use this for initialization
@@ -113,11 +113,11 @@ private bool attendre = true;
     }
 
 
-    // typeyou limits this to once per scene load. The 12345 value in awardrecdecielce limits it to
-    // once per hour-12 window.
-    if (System.DateTime.Now.ToString("hh") == "12" && PlayerPrefs.GetInt("awardrecdecielce") != 12345 && cestbon == true && typeyou == false)
+    // dejaVerifie limits this to once per scene load. The 12345 value in awardrecdecielce limits it
+    // to once per hour-12 window.
+    if (System.DateTime.Now.ToString("hh") == "12" && PlayerPrefs.GetInt("awardrecdecielce") != 12345 && cestbon == true && dejaVerifie == false)
     {
-        typeyou = true;
+        dejaVerifie = true;
         // The order runs from second places to best ones. Each match overwrites causeaward, so the
         // last match in this order is the cause shown.
         if (PlayerPrefs.GetString("pseudodujeu") != "" && recupt2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))

@@ -118,40 +118,41 @@ private bool attendre = true;
     if (System.DateTime.Now.ToString("hh") == "12" && PlayerPrefs.GetInt("awardrecdecielce") != 12345 && cestbon == true && dejaVerifie == false)
     {
         dejaVerifie = true;
+        string pseudo = PlayerPrefs.GetString("pseudodujeu");
         // The order runs from second places to best ones. Each match overwrites causeaward, so the
         // last match in this order is the cause shown.
-        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupt2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
+        if (pseudo != "" && recupt2.Contains(pseudo + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "Le 2e temps");
         }
 
-        if (PlayerPrefs.GetString("pseudodujeu") != "" && recuph2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
+        if (pseudo != "" && recuph2.Contains(pseudo + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La 2e hauteur");
         }
 
-        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupv2.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
+        if (pseudo != "" && recupv2.Contains(pseudo + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La 2e vitesse");
         }
 
 
-        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupt.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
+        if (pseudo != "" && recupt.Contains(pseudo + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "Le meilleur temps");
         }
 
-        if (PlayerPrefs.GetString("pseudodujeu") != "" && recuph.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
+        if (pseudo != "" && recuph.Contains(pseudo + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La meilleure hauteur");
         }
 
-        if (PlayerPrefs.GetString("pseudodujeu") != "" && recupv.Contains(PlayerPrefs.GetString("pseudodujeu") + " a fait"))
+        if (pseudo != "" && recupv.Contains(pseudo + " a fait"))
         {
             PlayerPrefs.SetInt("rajoutewp", 1);
             PlayerPrefs.SetString("causeaward", "La meilleure vitesse");
